@@ -136,5 +136,23 @@ namespace CommMonitor6x
             global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string GetPIDImagerName(
             [global::System.Runtime.InteropServices.In()] uint dwPID);
+
+        /// <summary>
+        /// The events of ICommMonitor6Events_Event. The runtime routes each += and -= to the
+        /// provider that the interface's ComEventInterface names.
+        /// </summary>
+        public virtual extern event global::CommMonitor6x.ICommMonitor6Events_OnCanResizeEventHandler OnCanResize;
+
+        public virtual extern event global::CommMonitor6x.ICommMonitor6Events_OnClickEventHandler OnClick;
+
+        public virtual extern event global::CommMonitor6x.ICommMonitor6Events_OnConstrainedResizeEventHandler OnConstrainedResize;
+
+        public virtual extern event global::CommMonitor6x.ICommMonitor6Events_OnDblClickEventHandler OnDblClick;
+
+        public virtual extern event global::CommMonitor6x.ICommMonitor6Events_OnResizeEventHandler OnResize;
+
+        public virtual extern event global::CommMonitor6x.ICommMonitor6Events_OnMonitorEventHandler OnMonitor;
+
+        public virtual extern event global::CommMonitor6x.ICommMonitor6Events_OnAsciiEventHandler OnAscii;
     }
 }
