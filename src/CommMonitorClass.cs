@@ -11,7 +11,9 @@ namespace CommMonitor6x
         global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute(
         "CommMonitor6x.ICommMonitor6Events\0\0")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(34)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(
+        global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate |
+        global::System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
     public class CommMonitorClass : global::CommMonitor6x.ICommMonitor6x, global::CommMonitor6x.CommMonitor, 
         global::CommMonitor6x.ICommMonitor6Events_Event
     {

@@ -5,7 +5,8 @@ namespace CommMonitor6x
     /// DispId. Ids 201 to 207 must stay unchanged for the callbacks to reach the right method.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(
+        global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.GuidAttribute(
         "2E50E334-3D45-4743-A090-59CF4C04D8F3")]
     [global::System.Runtime.InteropServices.InterfaceTypeAttribute(

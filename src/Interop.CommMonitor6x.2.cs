@@ -44,9 +44,9 @@ namespace CommMonitor6x
     }
 
     /// <summary>
-    /// TypeLibType 0x1040 marks the interface dispatchable, so calls go through these DispIds.
+    /// TypeLibType marks the interface dual and dispatchable, so calls go through these DispIds.
     /// </summary>
-    [ComImport, TypeLibType((short)0x1040), Guid("4C2D6F22-ACFF-47D3-B3E8-E271E538F044")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("4C2D6F22-ACFF-47D3-B3E8-E271E538F044")]
     public interface ICommMonitor6x
     {
         /// <summary>
