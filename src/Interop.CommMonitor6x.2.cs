@@ -66,28 +66,28 @@ namespace CommMonitor6x
         void set_Font([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")] ref stdole.IFontDisp Value);
         [DispId(220)]
         int DrawTextBiDiModeFlagsReadingOnly();
-        [DispId(0xdd)]
+        [DispId(221)]
         void InitiateAction();
-        [DispId(0xde)]
+        [DispId(222)]
         bool IsRightToLeft();
-        [DispId(0xdf)]
+        [DispId(223)]
         bool UseRightToLeftReading();
-        [DispId(0xe0)]
+        [DispId(224)]
         bool UseRightToLeftScrollBar();
-        [DispId(0xe1)]
+        [DispId(225)]
         void SetSubComponent([In] bool IsSubComponent);
         [DispId(-552)]
         void AboutBox();
         /// <summary>
         /// The port name travels as a BSTR; the bool reports whether monitoring started.
         /// </summary>
-        [DispId(0xe2)]
+        [DispId(226)]
         bool StartMonitor([In, MarshalAs(UnmanagedType.BStr)] string sPortName);
-        [DispId(0xe3)]
+        [DispId(227)]
         bool StopMonitor();
-        [DispId(0xe4)]
+        [DispId(228)]
         bool PauseMonitor([In] bool bPause);
-        [DispId(0xe5)]
+        [DispId(229)]
         uint SerialCtrlCode([In] uint ctlCode);
         /// <summary>
         /// Takes a process id and returns that process's executable name as a BSTR.
