@@ -36,15 +36,13 @@ namespace CommMonitor6x {
             // The ref arguments are handed straight to the handler, so any change it makes to
             // width, height or Resize goes back to the caller. With no handler they return
             // unchanged.
-            if ((this.m_OnCanResizeDelegate != null)) {
+            if (this.m_OnCanResizeDelegate != null) {
                 this.m_OnCanResizeDelegate(ref NewWidth, ref NewHeight, ref Resize);
-                return;
             }
         }
         public void OnClick() {
-            if ((this.m_OnClickDelegate != null)) {
+            if (this.m_OnClickDelegate != null) {
                 this.m_OnClickDelegate();
-                return;
             }
         }
         public void OnConstrainedResize(
@@ -52,22 +50,19 @@ namespace CommMonitor6x {
             ref int MinHeight,
             ref int MaxWidth,
             ref int MaxHeight) {
-            if ((this.m_OnConstrainedResizeDelegate != null)) {
+            if (this.m_OnConstrainedResizeDelegate != null) {
                 this.m_OnConstrainedResizeDelegate(
                     ref MinWidth, ref MinHeight, ref MaxWidth, ref MaxHeight);
-                return;
             }
         }
         public void OnDblClick() {
-            if ((this.m_OnDblClickDelegate != null)) {
+            if (this.m_OnDblClickDelegate != null) {
                 this.m_OnDblClickDelegate();
-                return;
             }
         }
         public void OnResize() {
-            if ((this.m_OnResizeDelegate != null)) {
+            if (this.m_OnResizeDelegate != null) {
                 this.m_OnResizeDelegate();
-                return;
             }
         }
         public void OnMonitor(
@@ -77,15 +72,13 @@ namespace CommMonitor6x {
             ref object vtData,
             int dwSize) {
             // vtData is passed by reference, so a handler can replace the object the caller sees.
-            if ((this.m_OnMonitorDelegate != null)) {
+            if (this.m_OnMonitorDelegate != null) {
                 this.m_OnMonitorDelegate(sPortName, dwCtrlCode, dwPID, ref vtData, dwSize);
-                return;
             }
         }
         public void OnAscii(string sPortName, int dwCtrlCode, int dwPID, string sData, int dwSize) {
-            if ((this.m_OnAsciiDelegate != null)) {
+            if (this.m_OnAsciiDelegate != null) {
                 this.m_OnAsciiDelegate(sPortName, dwCtrlCode, dwPID, sData, dwSize);
-                return;
             }
         }
         /// <summary>
