@@ -48,11 +48,9 @@ namespace CommMonitor6x {
         // Advise a new event sink.
         ICommMonitor6Events_SinkHelper sinkHelper = new
           ICommMonitor6Events_SinkHelper();
-        int cookie = 0;
         // Advise runs before the helper is stored, so if the source rejects the sink nothing is
         // recorded. The cookie is kept because Unadvise needs it to detach this sink.
-        m_ConnectionPoint.Advise(sinkHelper, out cookie);
-        sinkHelper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
         sinkHelper.m_OnCanResizeDelegate = handler;
 
         // Save our event sink in our internal collection.
@@ -116,9 +114,7 @@ namespace CommMonitor6x {
         // Advise a new event sink.
         ICommMonitor6Events_SinkHelper sinkHelper = new
           ICommMonitor6Events_SinkHelper();
-        int cookie = 0;
-        m_ConnectionPoint.Advise(sinkHelper, out cookie);
-        sinkHelper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
         sinkHelper.m_OnClickDelegate = handler;
 
         // Save our event sink in our internal collection.
@@ -172,9 +168,7 @@ namespace CommMonitor6x {
         // Advise a new event sink.
         ICommMonitor6Events_SinkHelper sinkHelper = new
           ICommMonitor6Events_SinkHelper();
-        int cookie = 0;
-        m_ConnectionPoint.Advise(sinkHelper, out cookie);
-        sinkHelper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
         sinkHelper.m_OnConstrainedResizeDelegate = handler;
 
         // Save our event sink in our internal collection.
@@ -228,9 +222,7 @@ namespace CommMonitor6x {
         // Advise a new event sink.
         ICommMonitor6Events_SinkHelper sinkHelper = new
           ICommMonitor6Events_SinkHelper();
-        int cookie = 0;
-        m_ConnectionPoint.Advise(sinkHelper, out cookie);
-        sinkHelper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
         sinkHelper.m_OnDblClickDelegate = handler;
 
         // Save our event sink in our internal collection.
@@ -283,9 +275,7 @@ namespace CommMonitor6x {
         // Advise a new event sink.
         ICommMonitor6Events_SinkHelper sinkHelper = new
           ICommMonitor6Events_SinkHelper();
-        int cookie = 0;
-        m_ConnectionPoint.Advise(sinkHelper, out cookie);
-        sinkHelper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
         sinkHelper.m_OnResizeDelegate = handler;
 
         // Save our event sink in our internal collection.
@@ -339,9 +329,7 @@ namespace CommMonitor6x {
         // Advise a new event sink.
         ICommMonitor6Events_SinkHelper sinkHelper = new
           ICommMonitor6Events_SinkHelper();
-        int cookie = 0;
-        m_ConnectionPoint.Advise(sinkHelper, out cookie);
-        sinkHelper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
         sinkHelper.m_OnMonitorDelegate = handler;
 
         // Save our event sink in our internal collection.
@@ -394,9 +382,7 @@ namespace CommMonitor6x {
         // Advise a new event sink.
         ICommMonitor6Events_SinkHelper sinkHelper = new
           ICommMonitor6Events_SinkHelper();
-        int cookie = 0;
-        m_ConnectionPoint.Advise(sinkHelper, out cookie);
-        sinkHelper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
         sinkHelper.m_OnAsciiDelegate = handler;
 
         // Save our event sink in our internal collection.
