@@ -1,7 +1,7 @@
 namespace CommMonitor6x {
 
   // Event Provider class for ICommMonitor6Events.
-    internal sealed partial class ICommMonitor6Events_EventProvider : ICommMonitor6Events_Event, System.IDisposable {
+  internal sealed partial class ICommMonitor6Events_EventProvider : ICommMonitor6Events_Event, System.IDisposable {
     // Private class members
     private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer
       m_ConnectionPointContainer;
